@@ -48,6 +48,26 @@ public partial class GameTests
 	}
 
 	[Fact]
+	public void DoorOpensByCardKeyAndClosesInTheArea()
+	{
+		var player = Player();
+		var door = new GameObject("Door");
+		door.transform.position = new Vector3(0, 0, 5);
+		door.AddComponent<MoveDoor>().openOffset = new Vector3(0, 3, 0);
+		var key = new GameObject("CardKey").AddComponent<GetCardkeyActions_CS>();
+		key.ActionObj = new[] { door };
+		key.ApperObj = new GameObject[0];
+		var area = new GameObject("DoorCloseArea");
+		area.AddComponent<DoorCloseArea>().MoveDoorTarget = door;
+		Engine.Frame();
+		Enter(key.gameObject, player);
+		Assert.Equal(new Vector3(0, 3, 5), door.transform.position);
+		Enter(area, player);
+		Assert.Equal(new Vector3(0, 0, 5), door.transform.position);
+		Assert.DoesNotContain("SendMessage Close has no receiver!", Debug.logs);
+	}
+
+	[Fact]
 	public void FlashlightIsPickedUpFlickeredAndTakenAway()
 	{
 		var player = Player();
