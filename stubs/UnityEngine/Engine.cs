@@ -36,17 +36,17 @@ namespace UnityEngine
 				foreach (var b in behaviours.Where(b => !b.started).ToList())
 				{
 					b.started = true;
-					Method(b, "Start")?.Invoke(b, null);
+					Call(b, "Start");
 				}
 				foreach (var step in new[] { "Update", "OnGUI" })
 					foreach (var b in behaviours.Where(b => b.enabled && b.gameObject.activeInHierarchy))
-						Method(b, step)?.Invoke(b, null);
+						Call(b, step);
 				foreach (var body in Active().Select(o => o.rigidbody).Where(r => r != null).ToList())
 					body.transform.position += body.velocity * deltaTime;
 				foreach (var call in invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).ToList())
 				{
 					invokes.Remove(call);
-					if (!call.target.gameObject.destroyed) Method(call.target, call.method)?.Invoke(call.target, null);
+					if (!call.target.gameObject.destroyed) Call(call.target, call.method);
 				}
 				GameObject gone;
 				while ((gone = destroys.Where(d => d.Value <= Time.time).Select(d => d.Key).FirstOrDefault()) != null)
@@ -62,6 +62,8 @@ namespace UnityEngine
 			return c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		}
 
+		static void Call(Component c, string name) { Method(c, name)?.Invoke(c, null); }
+
 		internal static void ScheduleInvoke(MonoBehaviour target, string method, float due) { invokes.Add((target, method, due)); }
 
 		// The earliest request wins
@@ -76,7 +78,7 @@ namespace UnityEngine
 			destroys.Remove(obj);
 			if (obj.destroyed) return;
 			obj.destroyed = true;
-			foreach (var b in obj.components.OfType<MonoBehaviour>()) Method(b, "OnDestroy")?.Invoke(b, null);
+			foreach (var b in obj.components.OfType<MonoBehaviour>()) Call(b, "OnDestroy");
 			foreach (var child in obj.transform.children.ToList()) DestroyNow(child.gameObject);
 			obj.transform.parent = null;
 			objects.Remove(obj);
