@@ -95,6 +95,8 @@ public partial class GameTests
 		Assert.Equal(3f, animator.GetFloat("Speed"));
 		Assert.Equal(2, steps.playCount);
 		Input.SetAxis("Vertical", 0);
+		Engine.Frame(0.25f);		// keys released: the walk stops
+		Assert.Equal(0f, animator.GetFloat("Speed"));
 		Input.SetAxis("Horizontal", 1);
 		Engine.Frame(0.25f, 90);		// a degree a frame
 		Assert.Equal(90, player.transform.eulerAngles.y, 2);
@@ -277,6 +279,7 @@ public partial class GameTests
 		Input.Press("Fire2");
 		Engine.Frame();
 		Assert.Equal(new Vector3(1, 2, 5), cam.transform.position);
+		Assert.Equal(-1, cam.transform.forward.y, 3);		// looking down at the target
 	}
 
 	[Fact]
@@ -319,6 +322,7 @@ public partial class GameTests
 		var player = Player();
 		var blood = new GameObject("Blood");
 		var blink = blood.AddComponent<BllodApperScript>();
+		var bloodRenderer = blood.AddComponent<Renderer>();
 		var shown = new GameObject("Shown");
 		var hidden = new GameObject("Hidden");
 		hidden.SetActive(false);
@@ -333,7 +337,9 @@ public partial class GameTests
 		Engine.Frame();
 		Assert.False(exitLight.lightBool);
 		Assert.True(blink.flag);
-		Assert.False(blood.activeSelf);		// blood blinks its own active state
+		Assert.False(bloodRenderer.enabled);		// blood blinks, staying active
+		Engine.Frame();
+		Assert.True(bloodRenderer.enabled && blood.activeSelf);
 		Assert.Equal((false, true), (shown.activeSelf, hidden.activeSelf));
 		Assert.Null(GameObject.Find("CardKey"));
 	}
@@ -375,6 +381,9 @@ public partial class GameTests
 		touched.AddComponent<HorrorHeadDestroy>().Blood = blood;
 		var area = new GameObject("StartFlagArea");
 		area.AddComponent<StartFlagArea>().startTarget = ghost;
+		var lateHeads = new GameObject("LateHeads");		// started before ActionStart reaches it
+		var lateHeadsSound = lateHeads.AddComponent<AudioSource>();
+		lateHeads.AddComponent<FallingHeadsDestroy>().clip = new AudioClip();
 		Engine.Frame(0.125f);
 		var heads = new GameObject("Heads");
 		var headsSound = heads.AddComponent<AudioSource>();
@@ -383,12 +392,13 @@ public partial class GameTests
 		headsArea.AddComponent<StartFlagArea>().startTarget = heads;
 		Enter(area, player);
 		Enter(headsArea, player);		// before the heads' first frame
+		lateHeads.SendMessage("ActionStart");
 		Assert.Equal((true, 1), (ghostSound.loop, ghostSound.playCount));
 		Engine.Frame(0.125f, 3);		// 1.25 along +X a frame, near the player at 3.75
 		Assert.Null(GameObject.Find("StartFlagArea"));
 		Assert.Equal((2, head.destroySounds), (ghostSound.playCount, ghostSound.clip));
 		Assert.True(blood.activeSelf);
-		Assert.Equal(1, headsSound.playCount);
+		Assert.Equal((1, 1), (headsSound.playCount, lateHeadsSound.playCount));
 		Enter(touched, player);
 		Engine.Frame(0.125f, 3);
 		Assert.Null(GameObject.Find("Ghost"));

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Once ActionStart is received, the object toggles its own active state every frame.
+/// Once ActionStart is received, the object toggles its renderer every frame, so it blinks and stays active.
 /// </summary>
 public class BllodApperScript : MonoBehaviour {
 	
@@ -11,8 +11,8 @@ public class BllodApperScript : MonoBehaviour {
 	void Update () {
 		if(flag)							//もし、フラグがtrueなら
 		{
-			//自分のオブジェクトをActiveの逆にする
-			gameObject.SetActive(!gameObject.activeSelf);
+			//自分の表示を逆にする（Activeのままなので点滅が続く）
+			renderer.enabled = !renderer.enabled;
 		}
 	}
 	public void ActionStart()				//ActionStartを受け取ったときに

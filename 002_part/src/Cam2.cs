@@ -24,11 +24,10 @@ public class Cam2 : MonoBehaviour {			//チュートリアル用のカメラ
 	transform.position = target.position + Vector3.up * height + -Vector3.forward * distance;	//カメラ位置を設定
 	transform.LookAt(target.position);															//常にtargetオブジェクトを追尾
 	
-	// While Fire2 is held, the position moves straight above the target after LookAt has already
-	// run this frame.
 	if(Input.GetButton("Fire2"))																//もし、指定マウスを入力したらカメラが、(targetオブジェクト高さ + 2f)上から見下ろす
 	{
 		transform.position = target.position + Vector3.up * 2.0f;						//カメラ位置を設定
+		transform.LookAt(target.position);												//上からtargetを見下ろす
 	}
 			
 	}

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the clip on the AudioSource held in source once ActionStart has assigned it.
+/// Plays the clip on the AudioSource held in source once ActionStart has assigned it, at Start or,
+/// when Start came first, on ActionStart.
 /// </summary>
 public class FallingHeadsDestroy : MonoBehaviour
 {
@@ -10,8 +11,12 @@ public class FallingHeadsDestroy : MonoBehaviour
 	
 	private AudioSource source;			//AudioSourceを入れる変数
 	
+	private bool started = false;		//Startが済んだかどうかのフラグ
+	
 	// Use this for initialization
 	void Start () {
+		started = true;
+		if(source == null) return;		//ActionStartがまだなら、届いたときに再生
 		source.clip = clip;				//sourceをclipにする
 		source.Play();					//sourceを再生
 	}
@@ -19,5 +24,6 @@ public class FallingHeadsDestroy : MonoBehaviour
 	void ActionStart()
 	{
 		source = gameObject.GetComponent<AudioSource>();				//オブジェクトのAudioSourceをsourceにする
+		if(started) Start();											//Startが先に済んでいたら、ここで再生
 	}	
 }

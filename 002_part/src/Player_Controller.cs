@@ -97,7 +97,8 @@ public class Player_Controller : MonoBehaviour {
 					// rate.
 					transform.Rotate(new Vector3(0, rDecY, 0));	//回転させる
                 }
-			}else
+			}
+			if(direction.magnitude == 0)						//歩いていなかったら
 			{
 				animator.SetFloat("Speed", 0);					//ＳｅｔＦｌｏａｔの関数を指定した文を実行して0をはじく
 			}

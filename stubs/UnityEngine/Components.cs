@@ -75,6 +75,11 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip) { playCount++; }
 	}
 
+	public class Renderer : Component
+	{
+		public bool enabled = true;		// drawn or not
+	}
+
 	public class Light : Behaviour
 	{
 		public float intensity = 1;

@@ -55,6 +55,7 @@ namespace UnityEngine
 		}
 		public AudioSource audio => gameObject.audio;
 		public Rigidbody rigidbody => gameObject.rigidbody;
+		public Renderer renderer => GetComponent<Renderer>();
 		public GUIText guiText => GetComponent<GUIText>();
 		public GUITexture guiTexture => gameObject.guiTexture;
 	}
