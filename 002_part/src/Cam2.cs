@@ -22,13 +22,12 @@ public class Cam2 : MonoBehaviour {			//チュートリアル用のカメラ
 	void Update () {
 	
 	transform.position = target.position + Vector3.up * height + -Vector3.forward * distance;	//カメラ位置を設定
-	transform.LookAt(target.position);															//常にtargetオブジェクトを追尾
 	
 	if(Input.GetButton("Fire2"))																//もし、指定マウスを入力したらカメラが、(targetオブジェクト高さ + 2f)上から見下ろす
 	{
 		transform.position = target.position + Vector3.up * 2.0f;						//カメラ位置を設定
-		transform.LookAt(target.position);												//上からtargetを見下ろす
 	}
+	transform.LookAt(target.position);															//常にtargetオブジェクトを追尾
 			
 	}
 }

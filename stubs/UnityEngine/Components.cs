@@ -75,10 +75,7 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip) { playCount++; }
 	}
 
-	public class Renderer : Component
-	{
-		public bool enabled = true;		// drawn or not
-	}
+	public class Renderer : Behaviour { }		// enabled: drawn or not
 
 	public class Light : Behaviour
 	{
