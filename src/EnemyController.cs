@@ -18,7 +18,7 @@ public class EnemyController : MonoBehaviour {
 	
 	private Animator anim;				//アニメーターを入れる変数
 	
-	private SearchObject serchObj;		//SearchObjectスクリプトを保存するための変数
+	private SearchObject searchObj;		//SearchObjectスクリプトを保存するための変数
 	
 	private float newTime;				//経過時間
 	

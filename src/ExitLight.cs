@@ -9,7 +9,7 @@ public class ExitLight : MonoBehaviour {
 	
 	private Light exitLight;				//Lightコンポーネント格納用
 	
-	private Light[] exitLight2;				//LightスクリプトをGameObject以下のもの全部格納する変数
+	private Light[] exitLights;				//LightスクリプトをGameObject以下のもの全部格納する変数
 	
 	public bool flash = false;				//点滅用bool
 	
@@ -29,7 +29,7 @@ public class ExitLight : MonoBehaviour {
 		
 		// Lights are collected once here, so lights added under LightTarget later are not
 		// affected.
-		exitLight2 = LightTarget.GetComponentsInChildren<Light>();		//LightTargetの以下にあるコンポーネントを格納する
+		exitLights = LightTarget.GetComponentsInChildren<Light>();		//LightTargetの以下にあるコンポーネントを格納する
 		audioSource = gameObject.GetComponent<AudioSource>();			//オーディオソースをとってくる
 		audioSource.clip = noise;										//変数に指定したサウンドをぶち込む
 	}
@@ -75,9 +75,9 @@ public class ExitLight : MonoBehaviour {
 	void lightVal(float value)								//LightTargetの子供のLightコンポーネントを参照してる
 	{
 		
-		for(int i = 0; i < exitLight2.Length; i++)			//iが変数の長さより小さければ
+		for(int i = 0; i < exitLights.Length; i++)			//iが変数の長さより小さければ
 		{
-			exitLight2[i].intensity = value;				//value(ランダムで選ばれた値や0）がintensityに格納される
+			exitLights[i].intensity = value;				//value(ランダムで選ばれた値や0）がintensityに格納される
 		}	
 	}
 	void OnFlash()

@@ -62,13 +62,13 @@ public class Player_Controller : MonoBehaviour {
 				animator.SetFloat("Speed", direction.magnitude);		//animatorコンポーネントの中にある、
 																		//ＳｅｔＦｌｏａｔが記された関数の「Ｓｐｅｅｄ」で
 																		//"direction.magnitude"の分検知をさせる
-				WalSoundFunc();
+				WalkSoundFunc();
 			}
 			else if(rDecZ < -0.1)
 			{
 				direction -= transform.forward * speed;
 				animator.SetFloat("Speed", direction.magnitude);
-				WalSoundFunc();
+				WalkSoundFunc();
 			}
 
 				//左右
@@ -80,13 +80,13 @@ public class Player_Controller : MonoBehaviour {
 					animator.SetFloat("Speed", direction.magnitude);//animatorコンポーネントの中にある、
 																	//ＳｅｔＦｌｏａｔが記された関数の「Ｓｐｅｅｄ」で
 																	//"direction.magnitude"の分検知をさせる
-					WalSoundFunc();
+					WalkSoundFunc();
 				}
 				else if (rDecY < -0.1)						
 				{
 					direction -= transform.right * speed;
 					animator.SetFloat("Speed", direction.magnitude);
-					WalSoundFunc();
+					WalkSoundFunc();
 				}
 			}
             else if(!Input.GetKey(KeyCode.LeftShift))			//そうじゃなかったなら
@@ -125,7 +125,7 @@ public class Player_Controller : MonoBehaviour {
 		
 		playerController.Move(direction * Time.deltaTime);		//directionの値を代入して、プレイヤーを動かす
 	}
-	void WalSoundFunc()										//歩く音のSEを流す
+	void WalkSoundFunc()										//歩く音のSEを流す
 	{
 		// The step sound plays after every WalkTime seconds of held movement, not on the first
 		// step.
