@@ -22,8 +22,7 @@ public class autolightOff : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool b = true;
-		if ((lightoffFlag == b) && (counter > 0)){
+		if (lightoffFlag && counter > 0){
 			OnLightOff();
 			counter--;
 		}else if (counter == 0){
